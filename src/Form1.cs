@@ -168,8 +168,8 @@ namespace tune
                 lb_cap.Text = " --- ";
 
             // Slider 0 gives capidx 256, which sendTuner treats as no capacitor; slider 1 to 255
-            // gives capidx 255 down to 1, which always fits in eight bits.
-            capidx = 256 - tb_cap.Value;
+            // gives capidx 254 down to 0, whose clear bits switch on the capacitors of c[slider].
+            capidx = tb_cap.Value == 0 ? 256 : 255 - tb_cap.Value;
             sendTuner();
         }
 
@@ -422,8 +422,11 @@ namespace tune
             catch (Exception e)
             {
                 Console.WriteLine(myFilePath("tune.cfg") + " kann nicht geschrieben werden: " + e.ToString());
+                // Re-reading the old files now would drop the band values just saved in memory.
+                status_info.Text = "config file write error";
+                return;
             }
-            // Re-reading after a save refreshes the recall button colours.
+            // Re-reading after a written save refreshes the recall button colours.
             readConfig();
 
         }

@@ -106,7 +106,7 @@ public class Form1Tests : IDisposable
         Start();
         Scroll("tb_cap", 4);
         Assert.Equal(89.2.ToString("#.#") + " pF", Get<Label>("lb_cap").Text);
-        Assert.Equal("K2FF03", Frame());
+        Assert.Equal("K2FF04", Frame());
 
         Scroll("tb_cap", 0);
         Assert.Equal(" --- ", Get<Label>("lb_cap").Text);
@@ -121,9 +121,9 @@ public class Form1Tests : IDisposable
         int sent = Frames().Length;
 
         Get<RadioButton>("rb_cinp").PerformClick();
-        Assert.Equal("K1FF03", Frame());
+        Assert.Equal("K1FF04", Frame());
         Get<RadioButton>("rb_coutp").PerformClick();
-        Assert.Equal("K2FF03", Frame());
+        Assert.Equal("K2FF04", Frame());
         Assert.Equal(sent + 2, Frames().Length);
     }
 
@@ -162,7 +162,7 @@ public class Form1Tests : IDisposable
         Assert.Equal(0.5.ToString("#.#") + " uH", Get<Label>("lb_ind").Text);
         Assert.Equal(89.2.ToString("#.#") + " pF", Get<Label>("lb_cap").Text);
         Assert.True(Get<RadioButton>("rb_cinp").Checked);
-        Assert.Equal("K1FA03", Frame());
+        Assert.Equal("K1FA04", Frame());
     }
 
     [Fact]
@@ -178,7 +178,7 @@ public class Form1Tests : IDisposable
         Start();
         Assert.Equal(Color.Green, Get<Button>("bt_r17").BackColor);
         Get<Button>("bt_r17").PerformClick();
-        Assert.Equal("K1FA03", Frame());
+        Assert.Equal("K1FA04", Frame());
 
         Get<Button>("bt_r160").PerformClick();
         Assert.Equal(0, Get<TrackBar>("tb_ind").Value);
