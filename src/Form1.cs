@@ -386,14 +386,13 @@ namespace tune
         // ------------------ write config file ------------------------
         private void saveConfig()
         {
-            StreamWriter sw = null;
             try
             {
                 Console.WriteLine("write: " + myFilePath("tune.cfg"));
                
                 // Layout: the port name, then six lines per band in bandindex order: C, L, Cpoti,
                 // Lpoti, Cinp, Coutp, with booleans as "1" or "0".
-                using (sw = new StreamWriter(myFilePath("tune.cfg")))
+                using (StreamWriter sw = new StreamWriter(myFilePath("tune.cfg")))
                 {
                     sw.WriteLine(tb_serport.Text);
                     int i;
@@ -410,7 +409,7 @@ namespace tune
 
                 // One decimal encoded value per band in the same order. This is written only if
                 // tune.cfg was written without error.
-                using (sw = new StreamWriter(myFilePath("tunervalues.num")))
+                using (StreamWriter sw = new StreamWriter(myFilePath("tunervalues.num")))
                 {
                     int i;
                     for (i = 0; i < 10; i++)
@@ -435,11 +434,10 @@ namespace tune
         // --------------------- read config file ------------------------
         private void readConfig()
         {
-            StreamReader sr = null;
             try
             {
                 Console.WriteLine("read: " + myFilePath("tune.cfg"));
-                using (sr = new StreamReader(myFilePath("tune.cfg")))
+                using (StreamReader sr = new StreamReader(myFilePath("tune.cfg")))
                 {
                     tb_serport.Text = ReadString(sr);
                     int i;
@@ -472,9 +470,8 @@ namespace tune
 
             try
             {
-                StreamReader sr2=null;  
                 Console.WriteLine("read: " + myFilePath("tunervalues.num"));
-                using (sr2 = new StreamReader(myFilePath("tunervalues.num")))
+                using (StreamReader sr2 = new StreamReader(myFilePath("tunervalues.num")))
                 {
                     int i;
                     for (i = 0; i < 10; i++)
