@@ -448,11 +448,8 @@ namespace tune
                         tvarr[i].L = Convert.ToInt32(ReadString(sr));
                         tvarr[i].Cpoti = Convert.ToInt32(ReadString(sr));
                         tvarr[i].Lpoti = Convert.ToInt32(ReadString(sr));
-                        string s;
-                        s = ReadString(sr);
-                        tvarr[i].Cinp = s == "1" ? true : false;
-                        s = ReadString(sr);
-                        tvarr[i].Coutp = s == "1" ? true : false;
+                        tvarr[i].Cinp = ReadString(sr) == "1";
+                        tvarr[i].Coutp = ReadString(sr) == "1";
                     }
 
                 }
